@@ -1,0 +1,7 @@
+namespace Hofsuite.Core {
+    internal enum HyperlinkType {
+        Gitlab,
+        Forum,
+        Webdisk
+    }
+}

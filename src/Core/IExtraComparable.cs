@@ -1,0 +1,5 @@
+namespace Hofsuite.Core {
+    internal interface IExtraComparable {
+        int CompareByName( object other );
+    }
+}

@@ -1,0 +1,7 @@
+using Hofsuite.Core.Structs;
+
+namespace Hofsuite.Core {
+    internal interface IHasStringList {
+        StringList StringList { get; }
+    }
+}

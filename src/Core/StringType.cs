@@ -1,0 +1,6 @@
+namespace Hofsuite.Core {
+    internal enum StringType {
+        Destination,
+        Stop
+    }
+}

@@ -1,0 +1,5 @@
+namespace Hofsuite.Core.Structs {
+    internal interface IWritable {
+        void Write( Writer writer );
+    }
+}
