@@ -108,11 +108,13 @@ namespace Hofsuite.Tests
 
             Assert.True(SettingsBusiness.MaskEnabled);
             Assert.Equal(StringtemplateLoader.GetDestinationStrings().Values.Select(x => x.Mask), StringBoxes.Select(x => x.Mask));
+            Assert.Equal("Leer", StringBoxes[0].Text.TrimEnd('•'));
 
             masks.PerformClick();
 
             Assert.False(SettingsBusiness.MaskEnabled);
             Assert.All(StringBoxes, x => Assert.Equal("", x.Mask));
+            Assert.Equal("Leer", StringBoxes[0].Text);
         }
 
         [Fact]

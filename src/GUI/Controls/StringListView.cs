@@ -25,14 +25,14 @@ namespace Hofsuite.GUI.Controls {
             this.LoadStrings( this, EventArgs.Empty );
 
             // Add listeners
-            ApplicationState.MaskChanged += this.LoadMask;
+            ApplicationState.MaskChanged += this.LoadStrings;
             ApplicationState.ItemChanged += this.LoadStrings;
             ApplicationState.TabChanged += this.TabChanged;
         }
 
         private void TabChanged( object sender, EventArgs e ) {
             // Remove leftover method assignment
-            ApplicationState.MaskChanged -= this.LoadMask;
+            ApplicationState.MaskChanged -= this.LoadStrings;
             ApplicationState.ItemChanged -= this.LoadStrings;
             ApplicationState.TabChanged -= this.TabChanged;
         }
@@ -120,6 +120,8 @@ namespace Hofsuite.GUI.Controls {
             }
 
             this.Visible = true;
+            // The mask goes first: a new mask drops the text of the box.
+            this.LoadMask( sender, e );
             this.Initializing = true;
 
             this.List = ( ( IHasStringList )ApplicationState.Item ).StringList;
@@ -128,7 +130,6 @@ namespace Hofsuite.GUI.Controls {
             }
 
             this.Initializing = false;
-            this.LoadMask( sender, e );
         }
 
         private void SaveString( object sender, EventArgs e ) {
