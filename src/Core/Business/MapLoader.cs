@@ -16,13 +16,13 @@ namespace Hofsuite.Core.Business
         public static List<Map> GetAllMaps()
         {
             List<Map> maps = new List<Map>();
-            foreach (string dir in Directory.GetDirectories(PathBusiness.GetMapDirectory()).Where(x => File.Exists(x + @"\global.cfg") && Directory.Exists(x + @"\TTData")))
+            foreach (string dir in Directory.GetDirectories(PathBusiness.GetMapDirectory()).Where(x => File.Exists(Path.Combine(x, "global.cfg")) && Directory.Exists(Path.Combine(x, "TTData"))))
             {
                 try
                 {
                     // we have to read out the global.cfg for the displayname!
                     string displayname = "";
-                    using (StreamReader reader = new StreamReader(dir + @"\global.cfg", Encoding.Default))
+                    using (StreamReader reader = new StreamReader(Path.Combine(dir, "global.cfg"), Encoding.Default))
                     {
                         string line;
                         while ((line = reader.ReadLine()) != null)
@@ -39,9 +39,9 @@ namespace Hofsuite.Core.Business
                         }
                     }
 
-                    if (File.Exists(dir + @"\picture.jpg"))
+                    if (File.Exists(Path.Combine(dir, "picture.jpg")))
                     {
-                        maps.Add(new Map(dir, displayname, Image.FromFile(dir + @"\picture.jpg")));
+                        maps.Add(new Map(dir, displayname, Image.FromFile(Path.Combine(dir, "picture.jpg"))));
                     }
                     else
                     {
@@ -61,7 +61,7 @@ namespace Hofsuite.Core.Business
         {
             Dictionary<int, string> busstopDictionary = new Dictionary<int, string>();
 
-            using (StreamReader reader = new StreamReader(map.Path + @"\TTdata\Busstops.cfg", Encoding.Default))
+            using (StreamReader reader = new StreamReader(Path.Combine(map.Path, "TTData", "Busstops.cfg"), Encoding.Default))
             {
                 string line;
                 while ((line = reader.ReadLine()) != null)
@@ -90,7 +90,7 @@ namespace Hofsuite.Core.Business
         public static List<TripFile> GetAllTripFiles(Map map)
         {
             List<TripFile> trips = new List<TripFile>();
-            foreach (string file in Directory.GetFiles(map.Path + @"\TTData", "*.TTP", SearchOption.TopDirectoryOnly))
+            foreach (string file in Directory.GetFiles(Path.Combine(map.Path, "TTData"), "*.TTP", SearchOption.TopDirectoryOnly))
             {
                 TripFile trip = new TripFile(Path.GetFileNameWithoutExtension(file));
                 Dictionary<int, string> busstopDictionary = null;
