@@ -35,7 +35,7 @@ namespace Hofsuite.Tests
             return control.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x)));
         }
 
-        private static T Find<T>(Control control, string name) where T : Control
+        internal static T Find<T>(Control control, string name) where T : Control
         {
             return (T)control.Controls.Find(name, true).Single();
         }

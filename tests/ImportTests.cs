@@ -31,19 +31,14 @@ namespace Hofsuite.Tests
             Settings.Default.GameDirectory = game;
         }
 
-        private static T Find<T>(Control control, string name) where T : Control
-        {
-            return (T)control.Controls.Find(name, true).Single();
-        }
-
         [Fact]
         public void ImportBuildsTheHofFromTheTickedTripsOfTheSelectedMap()
         {
             using (ImportForm form = new ImportForm())
             {
                 form.Show();
-                ListView maps = Find<ListView>(form, "listView");
-                Button continueButton = Find<Button>(form, "continueButton");
+                ListView maps = GuiTests.Find<ListView>(form, "listView");
+                Button continueButton = GuiTests.Find<Button>(form, "continueButton");
 
                 Assert.Equal(new[] { "Test Map" }, maps.Items.Cast<Map>().Select(x => x.Displayname));
                 Assert.False(continueButton.Enabled);
@@ -51,13 +46,13 @@ namespace Hofsuite.Tests
                 Assert.True(continueButton.Enabled);
                 continueButton.PerformClick();
 
-                CheckedListBox trips = Find<CheckedListBox>(form, "checkedListBox");
+                CheckedListBox trips = GuiTests.Find<CheckedListBox>(form, "checkedListBox");
                 Assert.Equal(new[] { "Type 1 - Rathaus (Schule > Rathaus)", "Type 2 - Schule (Rathaus > Schule)" }, trips.Items.Cast<object>().Select(x => x.ToString()));
                 trips.SetItemChecked(0, true);
                 trips.SetItemChecked(1, true);
 
-                Find<Button>(form, "backButton").PerformClick();
-                Assert.IsType<ImportMapView>(Find<Panel>(form, "panel").Controls[0]);
+                GuiTests.Find<Button>(form, "backButton").PerformClick();
+                Assert.IsType<ImportMapView>(GuiTests.Find<Panel>(form, "panel").Controls[0]);
                 Assert.False(continueButton.Enabled);
                 maps.Items[0].Selected = false;
                 maps.Items[0].Selected = true;
