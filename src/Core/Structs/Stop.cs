@@ -29,7 +29,8 @@ namespace Hofsuite.Core.Structs {
         /// Fills each empty busstop string with the name
         /// </summary>
         public void Autocomplete( ) {
-            for ( var i = 0; i < StringtemplateLoader.GetStopStringcount( ); i++ ) {
+            var stringcount = StringtemplateLoader.GetStopStringcount( );
+            for ( var i = 0; i < stringcount; i++ ) {
                 if ( this.StringList.GetString( i ).IsEmpty( ) ) {
                     this.StringList.SetString( i, Name );
                 }
