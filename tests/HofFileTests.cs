@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Hofsuite.Core;
 using Hofsuite.Core.Business;
 using Hofsuite.Core.Structs;
@@ -137,6 +139,20 @@ Markt Markt Innen,markt,; Bahnhof ,bahnhof,
 
             Assert.Empty(writer.Errors);
             Assert.Equal(Describe(hof), Describe(Read(saved)));
+        }
+
+        [Theory]
+        [InlineData("[addterminus_list]\n\t7\tBahnhof\tBahnhof Front")]
+        [InlineData("[addbusstop_list]\nBahnhof\tBahnhof Front")]
+        [InlineData("[HOF_SUITE_DIRECTORIES]\nVehicles")]
+        public void FileThatEndsInsideAListIsReadToItsEnd(string content)
+        {
+            HofReader reader = new HofReader(WriteFile(content));
+
+            Assert.True(Task.Run(reader.ReadFile).Wait(TimeSpan.FromSeconds(10)));
+
+            Hof hof = reader.NewHoffile;
+            Assert.Equal(1, hof.Destinations.Count + hof.Stops.Count + hof.Settings.VehicleDirectories.Count);
         }
 
         [Fact]

@@ -179,7 +179,7 @@ namespace Hofsuite.Core.Business
         private void AddTerminusList(Reader reader)
         {
             string line;
-            while ((line = reader.ReadLine()) != "[end]")
+            while ((line = reader.ReadLine()) != null && line != "[end]")
             {
                 try
                 {
@@ -232,7 +232,7 @@ namespace Hofsuite.Core.Business
         private void AddBusstopList(Reader reader)
         {
             string line;
-            while ((line = reader.ReadLine()) != "[end]")
+            while ((line = reader.ReadLine()) != null && line != "[end]")
             {
                 try
                 {
@@ -389,16 +389,18 @@ namespace Hofsuite.Core.Business
                     Allexit = allexit
                 };
 
-                if (!int.TryParse(reader.ReadLine(), out int number))
+                string code = reader.ReadLine();
+                int codeLine = reader.CurrentLine;
+                destination.Name = reader.ReadLine();
+
+                if (!int.TryParse(code, out int number))
                 {
-                    Errors.Add(new Error(Filename, reader.CurrentLine, string.Format(Text.IMPORT_TerminusCodeNotValid, destination.Name), true));
+                    Errors.Add(new Error(Filename, codeLine, string.Format(Text.IMPORT_TerminusCodeNotValid, destination.Name), true));
                 }
                 else
                 {
                     destination.Code = number;
                 }
-
-                destination.Name = reader.ReadLine();
 
                 string readStr;
                 int stringCounter = 0;
@@ -448,7 +450,7 @@ namespace Hofsuite.Core.Business
             try
             {
                 string line;
-                while ((line = reader.ReadLine()) != "[HOF_SUITE_DIRECTORIES_END]")
+                while ((line = reader.ReadLine()) != null && line != "[HOF_SUITE_DIRECTORIES_END]")
                 {
                     NewHoffile.Settings.VehicleDirectories.Add(line);
                 }
