@@ -11,8 +11,8 @@ namespace Hofsuite.GUI.Forms
         private bool _inputIsCorrect;
         private ImportMapView mapView;
         private ImportTripView tripView;
-        private const Int32 VIEW_COUNT = 2;
-        private Int32 _currentControl;
+        private const int VIEW_COUNT = 2;
+        private int _currentControl;
 
         public ImportForm()
         {
@@ -25,7 +25,7 @@ namespace Hofsuite.GUI.Forms
         /// </summary>
         public Hof NewHof { get; private set; }
 
-        public Boolean InputIsCorrect
+        public bool InputIsCorrect
         {
             get { return _inputIsCorrect; }
             set
@@ -35,7 +35,7 @@ namespace Hofsuite.GUI.Forms
             }
         }
 
-        public Int32 CurrentControl
+        public int CurrentControl
         {
             get { return _currentControl; }
             set
@@ -49,7 +49,7 @@ namespace Hofsuite.GUI.Forms
             }
         }
 
-        private void LoadControl(Int32 i)
+        private void LoadControl(int i)
         {
             // The panel holds one view at most; it is detached, not disposed, so it can be reused.
             if (panel.Controls.Count > 0)
@@ -74,7 +74,7 @@ namespace Hofsuite.GUI.Forms
                 case 1:
                     // The trip view is rebuilt only for a different map object, compared by
                     // reference; with the same map its selections survive going back.
-                    if (tripView == null || (object)mapView.SelectedMap != (object)tripView.CurrentMap)
+                    if (tripView == null || mapView.SelectedMap != tripView.CurrentMap)
                     {
                         tripView = new ImportTripView(mapView.SelectedMap);
                     }
@@ -91,7 +91,7 @@ namespace Hofsuite.GUI.Forms
             panel.Controls.Add(toControl);
         }
 
-        private void Continue(Object sender, EventArgs e)
+        private void Continue(object sender, EventArgs e)
         {
             // With two steps, Continue on step 0 advances and on step 1 builds the result.
             if (CurrentControl < VIEW_COUNT - 1)
@@ -105,12 +105,12 @@ namespace Hofsuite.GUI.Forms
             Close();
         }
 
-        private void GoBack(Object sender, EventArgs e)
+        private void GoBack(object sender, EventArgs e)
         {
             CurrentControl--;
         }
 
-        private void Cancel(Object sender, EventArgs e)
+        private void Cancel(object sender, EventArgs e)
         {
             Close();
         }
