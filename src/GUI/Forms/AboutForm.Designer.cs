@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Hofsuite.GUI.Forms
@@ -42,10 +41,10 @@ namespace Hofsuite.GUI.Forms
             closeButton.DialogResult = DialogResult.OK;
             closeButton.Name = "closeButton";
             closeButton.UseVisualStyleBackColor = true;
-            closeButton.Click += Button_Click;
+            closeButton.Click += CloseButton_Click;
             // pictureBox
             resources.ApplyResources(pictureBox, "pictureBox");
-            pictureBox.Image = (Image)Properties.Resources.Hofsuite;
+            pictureBox.Image = Properties.Resources.Hofsuite;
             pictureBox.Name = "pictureBox";
             pictureBox.TabStop = false;
             // versionLabel

@@ -16,7 +16,7 @@ namespace Hofsuite.GUI.Forms
             licenseText.Lines = File.Exists(Properties.Text.FILE_License) ? File.ReadAllLines(Properties.Text.FILE_License) : new[] { Properties.Text.FILE_License };
         }
 
-        private void Button_Click(object sender, EventArgs e)
+        private void CloseButton_Click(object sender, EventArgs e)
         {
             Close();
         }
