@@ -10,10 +10,10 @@ namespace Hofsuite.GUI.Forms
         private Button cancelButton;
         private Button openFileButton;
         private ListView listView;
-        private ColumnHeader column1;
-        private ColumnHeader column2;
+        private ColumnHeader lineColumn;
+        private ColumnHeader messageColumn;
         private Label label;
-        private ColumnHeader column0;
+        private ColumnHeader fileColumn;
 
         protected override void Dispose(bool disposing)
         {
@@ -32,9 +32,9 @@ namespace Hofsuite.GUI.Forms
             cancelButton = new Button();
             openFileButton = new Button();
             listView = new ListView();
-            column0 = new ColumnHeader();
-            column1 = new ColumnHeader();
-            column2 = new ColumnHeader();
+            fileColumn = new ColumnHeader();
+            lineColumn = new ColumnHeader();
+            messageColumn = new ColumnHeader();
             label = new Label();
             SuspendLayout();
             // acceptButton
@@ -54,7 +54,7 @@ namespace Hofsuite.GUI.Forms
             openFileButton.Click += OpenFileButton_Click;
             // listView
             resources.ApplyResources(listView, "listView");
-            listView.Columns.AddRange(new[] { column0, column1, column2 });
+            listView.Columns.AddRange(new[] { fileColumn, lineColumn, messageColumn });
             listView.FullRowSelect = true;
             listView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
             listView.MultiSelect = false;
@@ -62,9 +62,9 @@ namespace Hofsuite.GUI.Forms
             listView.UseCompatibleStateImageBehavior = false;
             listView.View = View.Details;
             // columns
-            resources.ApplyResources(column0, "column0");
-            resources.ApplyResources(column1, "column1");
-            resources.ApplyResources(column2, "column2");
+            resources.ApplyResources(fileColumn, "fileColumn");
+            resources.ApplyResources(lineColumn, "lineColumn");
+            resources.ApplyResources(messageColumn, "messageColumn");
             // label
             resources.ApplyResources(label, "label");
             label.Name = "label";
@@ -78,7 +78,7 @@ namespace Hofsuite.GUI.Forms
             Controls.Add(openFileButton);
             Controls.Add(cancelButton);
             Controls.Add(acceptButton);
-            Name = "ErrorReporter";
+            Name = "ErrorForm";
             ShowIcon = false;
             ShowInTaskbar = false;
             ResumeLayout(false);
