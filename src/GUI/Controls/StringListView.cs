@@ -53,20 +53,20 @@ namespace Hofsuite.GUI.Controls {
             this.Initializing = true;
 
             var font = new Font( "Courier New", 9f );
-            var RowStyle = 0;
+            var row = 0;
             this.tableLayoutPanel.RowStyles.Clear( );
-            foreach ( var i in this.Strings ) {
-                this.tableLayoutPanel.Controls.Add( new Label( ) { Dock = DockStyle.Fill, Text = i.Key.ToString( ), TextAlign = ContentAlignment.MiddleRight }, 0, RowStyle );
+            foreach ( var template in this.Strings ) {
+                this.tableLayoutPanel.Controls.Add( new Label( ) { Dock = DockStyle.Fill, Text = template.Key.ToString( ), TextAlign = ContentAlignment.MiddleRight }, 0, row );
 
                 var label = new Label {
                     Dock = DockStyle.Fill,
-                    Text = language == "de" ? i.Value.Name_DE.Split( '|' )[0] : i.Value.Name_EN.Split( '|' )[0],
+                    Text = language == "de" ? template.Value.Name_DE.Split( '|' )[0] : template.Value.Name_EN.Split( '|' )[0],
                     TextAlign = ContentAlignment.MiddleRight
                 };
-                if ( i.Value.Name_DE.Split( '|' ).Length == 2 ) {
-                    this.toolTip.SetToolTip( label, language == "de" ? i.Value.Name_DE.Split( '|' )[1] : i.Value.Name_EN.Split( '|' )[1] );
+                if ( template.Value.Name_DE.Split( '|' ).Length == 2 ) {
+                    this.toolTip.SetToolTip( label, language == "de" ? template.Value.Name_DE.Split( '|' )[1] : template.Value.Name_EN.Split( '|' )[1] );
                 }
-                this.tableLayoutPanel.Controls.Add( label, 1, RowStyle );
+                this.tableLayoutPanel.Controls.Add( label, 1, row );
 
                 var textbox = new MaskedTextBox {
                     Dock = DockStyle.Fill,
@@ -77,14 +77,14 @@ namespace Hofsuite.GUI.Controls {
                     Font = font
                 };
                 textbox.TextChanged += this.SaveString;
-                this.tableLayoutPanel.Controls.Add( textbox, 2, RowStyle );
+                this.tableLayoutPanel.Controls.Add( textbox, 2, row );
 
                 this.tableLayoutPanel.RowStyles.Add( new RowStyle( SizeType.Absolute, 30f ) );
-                RowStyle++;
+                row++;
             }
             var empty = new Control( );    // Avoid crash if last row is bigger
-            this.tableLayoutPanel.Controls.Add( empty, 0, RowStyle );
-            this.tableLayoutPanel.RowCount = RowStyle;
+            this.tableLayoutPanel.Controls.Add( empty, 0, row );
+            this.tableLayoutPanel.RowCount = row;
 
             this.Initializing = false;
         }
