@@ -346,9 +346,9 @@ namespace Hofsuite.Core.Business
 
 
                 // Get stop count
-                if (int.TryParse(reader.ReadLine(), out int stopNumber))
+                if (int.TryParse(reader.ReadLine(), out int stopCount))
                 {
-                    for (int i = 0; i < stopNumber; i++)
+                    for (int i = 0; i < stopCount; i++)
                     {
                         string busstopName = reader.ReadLine();
                         Stop addStop = NewHoffile.Stops.Find(x => x.Name == busstopName);
