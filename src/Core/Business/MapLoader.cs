@@ -149,7 +149,7 @@ namespace Hofsuite.Core.Business
 
        
         /// <summary>
-        /// Feels a hoffile with the given trips an loads destinations and stops
+        /// Fills a hoffile with the given trips and loads destinations and stops
         /// </summary>
         public static Hof GetHoffileFromTrips(Map selectedMap, List<TripFile> trips)
         {
@@ -171,7 +171,7 @@ namespace Hofsuite.Core.Business
             foreach (TripFile trip in trips)
             {
                 // Add route
-                Route route = new Route(trip.Filename, GetIntegerLineNumber(trip.Line), 1) { Name = trip.Filename, Line = GetIntegerLineNumber(trip.Line) };
+                Route route = new Route(trip.Filename, GetIntegerLineNumber(trip.Line), 1);
                 int tour = Route.FindNextTourNumber(route.Line, hoffile.Routes);
                 route.Tour = tour > 99 ? 99 : tour;
 
